@@ -1,5 +1,5 @@
-// Plays the Unity engine's part: fills the Inspector's values as the scene would, then runs one
-// OnGUI pass for each argument with that button label pressed, and prints the gear now hidden.
+// Plays the Unity engine's part: the scene's Inspector values, Start, then one OnGUI pass
+// per argument with that label pressed, printing the gear now hidden.
 using System;
 using UnityEngine;
 
@@ -12,6 +12,9 @@ foreach (var field in typeof(CustomCharacter).GetFields())
 	}
 }
 character.buttons = new string[] { "Hands", "Body", "Belt", "Thighs", "Knees" };
+character.animationObject.animation.clips["MMA1"] = new AnimationState { length = 1.5f };
+character.animationObject2.animation.clips["GetHit"] = new AnimationState { length = 0.8f };
+character.SendMessage("Start");
 
 foreach (string label in args)
 {

@@ -27,6 +27,12 @@ public class CustomCharacter : MonoBehaviour {
 	
 	private Vector2 view = Vector2.zero;
 	
+	void Start ()
+	{
+		StartCoroutine(PlayActionMMA1(0, "MMA1"));
+		StartCoroutine(PlayActionGetHit(0.5f, "GetHit"));
+	}
+
 	void  OnGUI ()
 	{
 		// Reset each OnGUI pass so a click is handled once; -1 matches no case.

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -49,5 +50,21 @@ public class CustomCharacterTests
 
 		GUI.pressed = "10";
 		Assert.Equal("select 1", Output(() => character.SendMessage("OnGUI")).Trim());
+	}
+
+	[Fact]
+	public void StartPlaysEachActionThenFadesToIdle()
+	{
+		CustomCharacter character = Scene();
+		character.animationObject.animation.clips["MMA1"] = new AnimationState();
+		character.animationObject2.animation.clips["GetHit"] = new AnimationState();
+		Assert.Equal("CrossFade MMA1 0.3\nCrossFade Idle1 0.3\nCrossFade GetHit 0.3\nCrossFade Idle2 0.5\n", Output(() => character.SendMessage("Start")));
+	}
+
+	[Fact]
+	public void StartFailsAtAClipTheAnimationDoesNotHold()
+	{
+		Exception error = Assert.Throws<TargetInvocationException>(() => Scene().SendMessage("Start"));
+		Assert.IsType<NullReferenceException>(error.InnerException);
 	}
 }
